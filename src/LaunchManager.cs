@@ -6,7 +6,6 @@ using System.Diagnostics;
 using Debug = UnityEngine.Debug;
 using System.IO;
 using UnityEngine.UI;
-using System.Runtime.CompilerServices;
 
 
 
@@ -64,7 +63,6 @@ public class LaunchManager : Singleton<LaunchManager>
 
         Singleton<StartupWindow>.Instance.ShowLoadingText("Launching latest patch");
         float delay = 0;
-        delay = 0;
         if (Utility.GetCommandLineArgument("-localtest") == null)
         {
             delay = 0;
