@@ -22,18 +22,18 @@ public class LaunchManager : Singleton<LaunchManager>
 
     public string GetLaunchBuildName()
     {
-        string targetServer = "" ;
+        string buildName = "";
 
         if (Singleton<ClientPatchManager>.Instance.DownloadTargetServer == TargetServerTypes.Staging)
         {
-            targetServer = "IOU Test";
+            buildName = "IOU Test";
         }
         else if (Singleton<ClientPatchManager>.Instance.DownloadTargetServer == TargetServerTypes.Live)
         {
-            targetServer = "IOU";
+            buildName = "IOU";
         }
 
-        return targetServer;
+        return buildName;
     }
 
     public void LaunchExternalBuild()
